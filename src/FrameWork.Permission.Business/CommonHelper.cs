@@ -6,6 +6,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using System.RealEstate_Extend;
 using SuperMap.RealEstate.FrameWork.Permission.Model;
 
 namespace SuperMap.RealEstate.FrameWork.Permission.Business
