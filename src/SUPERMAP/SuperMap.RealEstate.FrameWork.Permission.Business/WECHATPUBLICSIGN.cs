@@ -70,7 +70,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
         /// <returns></returns>
         public DataTable GetBindingDataSource(string pid, string obscureName, bool JudgeValid = false, int? _Province_code = null)
         {
-            string strSql = @"SELECT * FROM T_OWNERUNIT WHERE {0}{1}ORDER BY OWNERUNIT_PID,OWNERUNIT_INDEX";
+            string strSql = @"SELECT * FROM T_OWNERUNIT WHERE {0}{1} ORDER BY OWNERUNIT_PID,OWNERUNIT_INDEX";
 
             string PID = string.IsNullOrEmpty(pid) ? " 1=1 " : " OWNERUNIT_PID = " + pid;
             string OBSCURE_NAME = string.IsNullOrEmpty(obscureName) ? "" : " AND OWNERUNIT_NAME like '%" + obscureName.Replace("'", "''") + "%'";
