@@ -84,7 +84,7 @@ namespace SuperMap.RealEstate.ServiceModel
         protected int? GetInt32(string columnName)
         {
             object value;
-            if (!values.TryGetValue(columnName, out value) || value == DBNull.Value) { return null; }
+            if (!values.TryGetValue(columnName, out value) || value == null || value == DBNull.Value) { return null; }
             return Convert.ToInt32(value);
         }
 
