@@ -16,7 +16,7 @@ namespace SuperMap.RealEstate.ServiceModel
             Connection.Open();
         }
 
-        internal SqliteConnection Connection { get; private set; }
+        private SqliteConnection Connection { get; set; }
 
         internal DataTable ExecuteDataTable(string sql, Dictionary<string, object> parameters = null)
         {

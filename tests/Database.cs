@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Web.UI.WebControls;
@@ -31,6 +32,14 @@ namespace Security.Tests
         public static string Render(TreeNodeCollection nodes)
         {
             return string.Join(",", nodes.Cast<TreeNode>().Select(node => node.Text + (node.ChildNodes.Count == 0 ? "" : "[" + Render(node.ChildNodes) + "]")));
+        }
+
+        /// <summary>
+        /// One column of the rows, comma-separated.
+        /// </summary>
+        public static string Column(DataTable dataTable, string columnName)
+        {
+            return string.Join(",", dataTable.Rows.Cast<DataRow>().Select(row => row[columnName].ToString()));
         }
 
         public static TreeNodeCollection Nodes()

@@ -1,5 +1,3 @@
-using System.Data;
-using System.Linq;
 using System.RealEstate_Extend;
 using System.Web.UI.WebControls;
 using SuperMap.RealEstate.FrameWork.Permission.Business;
@@ -10,11 +8,6 @@ namespace Security.Tests
     public class USERTYPETests
     {
         private readonly USERTYPE userType = new USERTYPE(Database.Create(Database.UserTypes));
-
-        private static string Ids(DataTable dataTable)
-        {
-            return string.Join(",", dataTable.Rows.Cast<DataRow>().Select(row => row["USERTYPE_ID"].ToString()));
-        }
 
         [Fact]
         public void BindingTreeView_binds_the_provinces_types_with_their_users()
@@ -53,10 +46,10 @@ namespace Security.Tests
         [Fact]
         public void GetBindingDataSource_selects_by_province_parent_name_and_condition()
         {
-            Assert.Equal("2,1,3,4", Ids(userType.GetBindingDataSource("340000", "")));
-            Assert.Equal("5,2,1,3,4", Ids(userType.GetBindingDataSource("", "")));
-            Assert.Equal("3,4", Ids(userType.GetBindingDataSource("340000", "2")));
-            Assert.Equal("4", Ids(userType.GetBindingDataSource("340000", "", "片区", " AND USERTYPE_INDEX = 2")));
+            Assert.Equal("2,1,3,4", Database.Column(userType.GetBindingDataSource("340000", ""), "USERTYPE_ID"));
+            Assert.Equal("5,2,1,3,4", Database.Column(userType.GetBindingDataSource("", ""), "USERTYPE_ID"));
+            Assert.Equal("3,4", Database.Column(userType.GetBindingDataSource("340000", "2"), "USERTYPE_ID"));
+            Assert.Equal("4", Database.Column(userType.GetBindingDataSource("340000", "", "片区", " AND USERTYPE_INDEX = 2"), "USERTYPE_ID"));
         }
 
         [Fact]

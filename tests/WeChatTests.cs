@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.RealEstate_Extend;
 using System.Web.UI.WebControls;
@@ -64,8 +63,8 @@ namespace Security.Tests
         {
             WECHATPUBLICSIGN sign = new WECHATPUBLICSIGN(transaction);
 
-            Assert.Equal(new[] { "2" }, sign.GetBindingDataSource("1", "", true).Rows.Cast<DataRow>().Select(row => row["OWNERUNIT_ID"].ToString()));
-            Assert.Equal(new[] { "3", "2" }, sign.GetBindingDataSource("1", "").Rows.Cast<DataRow>().Select(row => row["OWNERUNIT_ID"].ToString()));
+            Assert.Equal("2", Database.Column(sign.GetBindingDataSource("1", "", true), "OWNERUNIT_ID"));
+            Assert.Equal("3,2", Database.Column(sign.GetBindingDataSource("1", ""), "OWNERUNIT_ID"));
         }
 
         [Fact]
@@ -88,7 +87,7 @@ namespace Security.Tests
             sign.FillCollection("WECHATAPPSIGN_ID = 2")[0].Delete();
 
             Assert.Equal("已有关注人员信息，不允许删除！", refused.Message);
-            Assert.Equal(new[] { "1", "3" }, sign.GETWECHATAPPSIGNLIST("").Rows.Cast<DataRow>().Select(row => row["WECHATAPPSIGN_ID"].ToString()));
+            Assert.Equal("1,3", Database.Column(sign.GETWECHATAPPSIGNLIST(""), "WECHATAPPSIGN_ID"));
         }
 
         [Fact]
