@@ -20,6 +20,10 @@ namespace Security.Tests
             TreeNode user = nodes[1].ChildNodes[0];
             Assert.Equal("1", user.Value);
             Assert.Equal("USERPage.aspx?ID=" + "1".ToEncrypt() + "&Module_ID=M1", user.NavigateUrl);
+
+            TreeNodeCollection everyProvince = Database.Nodes();
+            userType.BindingTreeView("", everyProvince, "", true, "M1");
+            Assert.Equal("江苏[王五【wangwu】],安徽[合肥片区[李<四>【lisi】]],总部[张三【zhangsan】]", Database.Render(everyProvince));
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
             if (_DataTable == null || UserTable == null)
             {
                 _DataTable = GetBindingDataSource(province_code, pid, string.Empty, OtherCondition);
-                UserTable = ExecuteDataTable("SELECT * FROM T_USER WHERE PROVINCE_CODE = " + province_code + OtherUserCondition);
+                UserTable = ExecuteDataTable("SELECT * FROM T_USER WHERE " + (string.IsNullOrEmpty(province_code) ? " 1 = 1 " : "PROVINCE_CODE = " + province_code) + OtherUserCondition);
             }
             DataRow[] rows = _DataTable.Select("USERTYPE_PID = " + (string.IsNullOrEmpty(pid) ? "-1" : pid));
             foreach (DataRow dr in rows)
