@@ -26,10 +26,10 @@ namespace Security.Tests
             return string.Join(",", items.Select(item => item.Level + item.Text + item.Value + (item.Enabled ? "" : "-")));
         }
 
-        private TreeNodeCollection BindOwnerUnits(string obscureName, string DataType = "", bool IsValid = false, string sqlWhere = "")
+        private TreeNodeCollection BindOwnerUnits(string obscureName, string DataType = "", bool IsValid = false, string sqlWhere = "", bool IsExpanded = false)
         {
             TreeNodeCollection nodes = Database.Nodes();
-            new WECHATAPPSIGN(transaction).BindingOwnerUnitTreeView("", nodes, obscureName, true, "M1", "Unit.aspx", "&x=1", IsValid, DataType, sqlWhere: sqlWhere);
+            new WECHATAPPSIGN(transaction).BindingOwnerUnitTreeView("", nodes, obscureName, true, "M1", "Unit.aspx", "&x=1", IsValid, DataType, sqlWhere: sqlWhere, IsExpanded: IsExpanded);
             return nodes;
         }
 
@@ -100,6 +100,7 @@ namespace Security.Tests
             Assert.Equal("a.png", nodes[0].ImageUrl);
             Assert.Equal("Unit.aspx?ID=" + "1".ToEncrypt() + "&OWNERUNIT_PID=" + "-1".ToEncrypt() + "&x=1&Module_ID=M1", nodes[0].NavigateUrl);
             Assert.StartsWith("Unit.aspx?OWNERUNIT_ID=" + "1".ToEncrypt() + "&", BindOwnerUnits("", "UserDefinedType")[0].NavigateUrl);
+            Assert.True(BindOwnerUnits("", IsExpanded: true)[0].ChildNodes[1].ChildNodes[0].Expanded);
         }
 
         [Fact]
@@ -108,7 +109,7 @@ namespace Security.Tests
             TreeNodeCollection found = BindOwnerUnits("肥西");
 
             Assert.Equal("&nbsp;安徽驿达【国有】[&nbsp;合肥公司【民营】[&nbsp;肥西服务区【民营】]],&nbsp;江苏【国有】", Database.Render(BindOwnerUnits("", IsValid: true)));
-            Assert.Equal("&nbsp;安徽驿达【国有】[&nbsp;芜湖公司【民营】,&nbsp;合肥公司【民营】[&nbsp;肥西服务区【民营】]]", Database.Render(BindOwnerUnits("", sqlWhere: " AND OWNERUNIT_ID <> 5")));
+            Assert.Equal("&nbsp;安徽驿达【国有】[&nbsp;合肥公司【民营】[&nbsp;肥西服务区【民营】]]", Database.Render(BindOwnerUnits("", sqlWhere: " AND OWNERUNIT_ID NOT IN (3, 5)")));
             Assert.Equal("&nbsp;安徽驿达【国有】[&nbsp;合肥公司【民营】[&nbsp;肥西服务区【民营】]]", Database.Render(found));
             Assert.True(found[0].Expanded);
         }

@@ -146,7 +146,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                 //绑定子节点
                 if (!string.IsNullOrEmpty(obscureName) | withChildNodes)
                 {
-                    BindingOwnerUnitTreeView(dr["OWNERUNIT_ID"].ToString(), node.ChildNodes, obscureName, withChildNodes, ID_Encrypt, NodeUrl, NodeUrlParam, IsValid, DataType, ChildNodeUrl, ChildNodeUrlParam, showServerPart, ShowServerPartShop, judgeNochild);
+                    BindingOwnerUnitTreeView(dr["OWNERUNIT_ID"].ToString(), node.ChildNodes, obscureName, withChildNodes, ID_Encrypt, NodeUrl, NodeUrlParam, IsValid, DataType, ChildNodeUrl, ChildNodeUrlParam, showServerPart, ShowServerPartShop, judgeNochild, sqlWhere, IsExpanded);
                     node.PopulateOnDemand = false;
                 }
 
