@@ -19,10 +19,10 @@ namespace Security.Tests
 
         private DataTable Users { get { return new USER(transaction).FillDataTable("PROVINCE_CODE = 340000"); } }
 
-        private TreeNodeCollection BindWithUsers(string obscureName, bool showPower = false)
+        private TreeNodeCollection BindWithUsers(string obscureName, bool showPower = false, bool withChildNodes = true)
         {
             TreeNodeCollection nodes = Database.Nodes();
-            CommonHelper.BindingUserTypeTreeView(transaction, "", nodes, obscureName, true, "M1", true, "", "", false, UserTypes, Users, showPower);
+            CommonHelper.BindingUserTypeTreeView(transaction, "", nodes, obscureName, withChildNodes, "M1", true, "", "", false, UserTypes, Users, showPower);
             return nodes;
         }
 
@@ -83,6 +83,10 @@ namespace Security.Tests
             Assert.Equal("安徽[合肥片区[李&lt;四&gt;【lisi】[<a style=\"color:Red\">无效</a>]]],总部[张三【13800000001】]", Database.Render(nodes));
             Assert.Equal("1", nodes[1].ChildNodes[0].Value);
             Assert.Equal("USERPage.aspx?ID=" + "1".ToEncrypt() + "&Module_ID=M1", nodes[1].ChildNodes[0].NavigateUrl);
+
+            TreeNodeCollection onDemand = BindWithUsers("", withChildNodes: false);
+            Assert.Equal("安徽,总部[张三【13800000001】]", Database.Render(onDemand));
+            Assert.True(onDemand[0].PopulateOnDemand);
         }
 
         [Fact]

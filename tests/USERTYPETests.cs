@@ -32,9 +32,10 @@ namespace Security.Tests
             TreeNodeCollection nodes = Database.Nodes();
             userType.BindingTreeView("", nodes, "", false, "M1", "340000", false, "Type.aspx?", "#");
 
-            Assert.Equal("总部[张三【zhangsan】]", Database.Render(nodes));
-            Assert.Equal("Type.aspx?ID=" + "1".ToEncrypt() + "&Module_ID=M1", nodes[0].NavigateUrl);
-            Assert.Equal("#", nodes[0].ChildNodes[0].NavigateUrl);
+            Assert.Equal("安徽,总部[张三【zhangsan】]", Database.Render(nodes));
+            Assert.True(nodes[0].PopulateOnDemand);
+            Assert.Equal("Type.aspx?ID=" + "1".ToEncrypt() + "&Module_ID=M1", nodes[1].NavigateUrl);
+            Assert.Equal("#", nodes[1].ChildNodes[0].NavigateUrl);
         }
 
         [Fact]

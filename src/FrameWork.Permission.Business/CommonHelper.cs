@@ -142,7 +142,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                                 node.ChildNodes.Add(userNode);
 
                             }
-                            if (node.ChildNodes.Count > 0)
+                            if (node.ChildNodes.Count > 0 || node.PopulateOnDemand)
                             {
                                 nodes.Add(node);
                                 if (!string.IsNullOrEmpty(obscureName))
@@ -156,7 +156,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                                         node.Expanded = true;
                                     }
                                 }
-                                else if (node.ChildNodes.Count == 0)
+                                else if (node.ChildNodes.Count == 0 && !node.PopulateOnDemand)
                                 {
                                     nodes.Remove(node);
                                 }

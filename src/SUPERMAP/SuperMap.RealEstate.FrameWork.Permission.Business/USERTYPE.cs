@@ -145,7 +145,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                 }
                 else
                 {
-                    if (node.ChildNodes.Count == 0)
+                    if (node.ChildNodes.Count == 0 && !node.PopulateOnDemand)
                         nodes.Remove(node);
                 }
             }
