@@ -105,24 +105,24 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                 DataRow[] arrDataRow = UserTable.Select("USERTYPE_ID = " + dr["USERTYPE_ID"].ToString() + (string.IsNullOrEmpty(obscureName) ? "" : " AND (USER_NAME LIKE '%" + obscureName + "%' OR USER_PASSPORT LIKE '%" + obscureName + "%')"));
                 foreach (DataRow dataRow in arrDataRow)
                 {
-                    TreeNode node1 = new TreeNode();
-                    node1.Text = dataRow["USER_NAME"].ToString() + "【" + dataRow["USER_PASSPORT"].ToString() + "】";
-                    node1.Value = dataRow["USER_ID"].ToString();
+                    TreeNode userNode = new TreeNode();
+                    userNode.Text = dataRow["USER_NAME"].ToString() + "【" + dataRow["USER_PASSPORT"].ToString() + "】";
+                    userNode.Value = dataRow["USER_ID"].ToString();
                     if (UserCanUrl == "")
                     {
-                        node1.NavigateUrl = UriHelper.AddRequestToUrl("USERPage.aspx?ID=" + dataRow["USER_ID"].ToEncrypt(), "Module_ID", ID_Encrypt);
+                        userNode.NavigateUrl = UriHelper.AddRequestToUrl("USERPage.aspx?ID=" + dataRow["USER_ID"].ToEncrypt(), "Module_ID", ID_Encrypt);
                     }
                     else if (UserCanUrl == "#")
                     {
-                        node1.NavigateUrl = "#";
+                        userNode.NavigateUrl = "#";
                     }
                     else
                     {
-                        node1.NavigateUrl = UriHelper.AddRequestToUrl(UserCanUrl + "ID=" + dataRow["USER_ID"].ToEncrypt(), "Module_ID", ID_Encrypt);
+                        userNode.NavigateUrl = UriHelper.AddRequestToUrl(UserCanUrl + "ID=" + dataRow["USER_ID"].ToEncrypt(), "Module_ID", ID_Encrypt);
                     }
-                    node1.ImageToolTip = "USER";
-                    node1.ImageUrl = "";
-                    node.ChildNodes.Add(node1);
+                    userNode.ImageToolTip = "USER";
+                    userNode.ImageUrl = "";
+                    node.ChildNodes.Add(userNode);
                 }
                 nodes.Add(node);
                 //绑定子节点
@@ -192,7 +192,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
         {
             if (_SearchDataTable == null)
             {
-                _SearchDataTable = GetUserTypeTypeDataSource(_ProvinceCode);
+                _SearchDataTable = GetSubUserTypeDataSource(_ProvinceCode);
             }
             string CONDITION = "USERTYPE_PID = '" + Pid + "'" + (obscureName == "" ? "" : " AND USERTYPE_NAME LIKE '" + obscureName + "'");
             DataRow[] rows = _SearchDataTable.Select(CONDITION);
@@ -212,7 +212,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
         /// </summary>
         /// <param name="_ProvinceCode"></param>
         /// <returns></returns>
-        private DataTable GetUserTypeTypeDataSource(string _ProvinceCode)
+        private DataTable GetSubUserTypeDataSource(string _ProvinceCode)
         {
             string condition = "WHERE PROVINCE_CODE = " + _ProvinceCode;
             return FillDataTable(condition);

@@ -67,8 +67,8 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
             ddl.Clear(true);
             ddl.Items.Add(new ListItemEx(defaultText, defaultVal));
             var strWhere = string.Format("1=1 {0}", sqlWhere);
-            DataTable baseMsgNoticeAwayDataTable = new WECHATAPPSIGN(_Transaction).GETWECHATAPPSIGNLIST(strWhere);//查出数据
-            foreach (DataRow row in baseMsgNoticeAwayDataTable.Rows)
+            DataTable wechatappsignDataTable = new WECHATAPPSIGN(_Transaction).GETWECHATAPPSIGNLIST(strWhere);//查出数据
+            foreach (DataRow row in wechatappsignDataTable.Rows)
             {
                 ListItemEx listItemEx = new ListItemEx();
                 listItemEx.Text = row["WECHATAPPSIGN_NAME"].ToString();
