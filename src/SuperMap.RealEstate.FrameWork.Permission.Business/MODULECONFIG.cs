@@ -52,8 +52,7 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
             get
             {
                 if (!base.Operation_Type.HasValue) return null;
-                SuperMap.RealEstate.Enums.Operation_Type enumValue = SuperMap.RealEstate.Enums.EnumHelper.Parse<SuperMap.RealEstate.Enums.Operation_Type>(base.Operation_Type.Value.ToString());
-                return enumValue;
+                return SuperMap.RealEstate.Enums.EnumHelper.Parse<SuperMap.RealEstate.Enums.Operation_Type>(base.Operation_Type.Value.ToString());
             }
             set
             {

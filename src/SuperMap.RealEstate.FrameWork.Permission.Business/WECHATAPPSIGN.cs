@@ -162,6 +162,6 @@ namespace SuperMap.RealEstate.FrameWork.Permission.Business
                 }
             }
         }
+        #endregion
     }
 }
-#endregion
